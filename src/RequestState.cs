@@ -1,0 +1,6 @@
+public enum RequestState {
+	Idle,
+	Requested,
+	Completed,
+	Failed
+}

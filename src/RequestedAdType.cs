@@ -1,0 +1,4 @@
+public enum RequestedAdType {
+	InterstitialAd,
+	RewardedVideoAd
+}
