@@ -15,12 +15,22 @@ public class RTBScene {
 		states [(int)requestedAdType] = RequestState.Requested;
 		RTBServer.Request (sceneID, userConsent, winner => {
 			bool interstitial = requestedAdType == RequestedAdType.InterstitialAd;
+			// Handlers are added per request, so this answer releases them.
+			var success = interstitial ? onGetRTBInterstitialSuccess : onGetRTBRewardedVideoSuccess;
+			var fail = interstitial ? onGetRTBInterstitialFail : onGetRTBRewardedVideoFail;
+			if (interstitial) {
+				onGetRTBInterstitialSuccess = null;
+				onGetRTBInterstitialFail = null;
+			} else {
+				onGetRTBRewardedVideoSuccess = null;
+				onGetRTBRewardedVideoFail = null;
+			}
 			if (winner == null) {
 				states [(int)requestedAdType] = RequestState.Failed;
-				(interstitial ? onGetRTBInterstitialFail : onGetRTBRewardedVideoFail)?.Invoke (requestedAdType, sceneIndex);
+				fail?.Invoke (requestedAdType, sceneIndex);
 			} else {
 				states [(int)requestedAdType] = RequestState.Completed;
-				(interstitial ? onGetRTBInterstitialSuccess : onGetRTBRewardedVideoSuccess)?.Invoke (requestedAdType, sceneIndex, new RTBScene { adNetwork = winner }, isFirstCall);
+				success?.Invoke (requestedAdType, sceneIndex, new RTBScene { adNetwork = winner }, isFirstCall);
 			}
 		});
 	}

@@ -28,12 +28,15 @@ public class Tests {
 		RTBServer.Winners [7] = "NetworkA";
 		ConsoliAds.Instance.sceneList [1] = new RTBScene ();
 		RTBManager manager = new RTBManager (2);
-		manager.LoadAdNetworkFromAPI (0, 7, RequestedAdType.InterstitialAd, true, true);
-		manager.LoadAdNetworkFromAPI (0, 7, RequestedAdType.InterstitialAd, true, true);
-		manager.LoadAdNetworkFromAPI (1, 8, RequestedAdType.RewardedVideoAd, true, true);
-		RTBServer.Respond ();
+		for (int i = 0; i < 2; i++) {
+			manager.LoadAdNetworkFromAPI (0, 7, RequestedAdType.InterstitialAd, true, true);
+			manager.LoadAdNetworkFromAPI (0, 7, RequestedAdType.InterstitialAd, true, true);
+			manager.LoadAdNetworkFromAPI (1, 8, RequestedAdType.RewardedVideoAd, true, true);
+			RTBServer.Respond ();
+		}
 		Assert.Equal ("NetworkA", ConsoliAds.Instance.sceneList [0].adNetwork);
 		Assert.False (ConsoliAds.Instance.sceneList.ContainsKey (1));
-		Assert.Equal (2, output.ToString ().Split ("loading NetworkA").Length);
+		Assert.Equal (3, output.ToString ().Split ("loading NetworkA").Length);
+		Assert.Equal (3, output.ToString ().Split ("RTB failed").Length);
 	}
 }
