@@ -8,7 +8,7 @@ public class AndroidPermissionsUsage
     private const string READ_STORAGE_PERMISSION = "android.permission.READ_EXTERNAL_STORAGE";
 
     private static AndroidPermissionsUsage _instance;
-    static Action<string> ds, dt;
+    static Action<string> onGranted, onDenied;
     #endregion
 
     string[] permissionNames = new string[]
@@ -56,8 +56,8 @@ public class AndroidPermissionsUsage
         // Both callbacks are created on the first request and kept in static fields, so later
         // requests reuse the same delegates.
         AndroidPermissionsManager.RequestPermission(permissionNames, new AndroidPermissionCallback( 
-            ds ?? (ds = grantedPermission => { Debug.Log("permissions granted"); return; }),
-            dt ?? (dt = deniedPermission => { Debug.Log("permissions denied"); return; })
+            onGranted ?? (onGranted = grantedPermission => { Debug.Log("permissions granted"); return; }),
+            onDenied ?? (onDenied = deniedPermission => { Debug.Log("permissions denied"); return; })
         ));
     }
 }
