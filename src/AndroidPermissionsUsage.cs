@@ -56,8 +56,8 @@ public class AndroidPermissionsUsage
         // Both callbacks are created on the first request and kept in static fields, so later
         // requests reuse the same delegates.
         AndroidPermissionsManager.RequestPermission(permissionNames, new AndroidPermissionCallback( 
-            onGranted ?? (onGranted = grantedPermission => { Debug.Log("permissions granted"); return; }),
-            onDenied ?? (onDenied = deniedPermission => { Debug.Log("permissions denied"); return; })
+            onGranted ?? (onGranted = grantedPermission => { Debug.Log("permissions granted"); }),
+            onDenied ?? (onDenied = deniedPermission => { Debug.Log("permissions denied"); })
         ));
     }
 }
